@@ -202,4 +202,47 @@ namespace Pritebex.DCWlan
         /// </summary>
         DC_PerUser,
     }
+
+    /// <summary>
+    /// <para>The EAP method of a profile.</para>
+    /// </summary>
+    public enum DCEapType
+    {
+        /// <summary>
+        /// <para>EAP method is not known.</para>
+        /// </summary>
+        DC_EapUnknown
+    }
+
+    /// <summary>
+    /// <para>The preamble of the host network.</para>
+    /// </summary>
+    public enum DCPreamble
+    {
+        /// <summary>
+        /// <para>Long and short preamble.</para>
+        /// </summary>
+        DC_LONG_SHORT_Preamble
+    }
+
+    /// <summary>
+    /// <para>The preferred band of the host access point.</para>
+    /// </summary>
+    public enum DCAPWirelessBand
+    {
+    }
+
+    /// <summary>
+    /// <para>The type of a device.</para>
+    /// </summary>
+    public enum DCDeviceType
+    {
+    }
+
+    /// <summary>
+    /// <para>The type of an event carried by DCEventArgs.</para>
+    /// </summary>
+    public enum DCEventType
+    {
+    }
 }
