@@ -122,9 +122,9 @@ namespace Pritebex.DCWlan
 		/// Holds nothing of its own to release, so both paths pass straight to DCProfile.Dispose.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)                                      
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)                                      
 		{
-			if(!A_0)
+			if(!disposing)
 			{
 				base.Dispose(false);
 				return;

@@ -493,13 +493,13 @@ namespace Pritebex.DCWlan
 
         #region NOTYPE Finalization|Protected
         /// <summary>
-        /// With A_0 false (the finalizer path) only the base is told, because managed members may
+        /// With disposing false (the finalizer path) only the base is told, because managed members may
         /// already be finalized.
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)                                      
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)                                      
         {   
-            if(!A_0)
+            if(!disposing)
 			{
 				base.Dispose(false);
 				return;

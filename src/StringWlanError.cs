@@ -29,7 +29,7 @@ namespace Pritebex.DCWlan
         /// Nothing is held to release, so both the disposing and finalizer paths do nothing.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] 
-        bool A_0)
+        bool disposing)
         {
         }
 
