@@ -1,6 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
-using System.Runtime.ExceptionServices;
 using System.Security;
 using System.Xml.XPath;
 using Pritebex.DCWlan;
@@ -34,13 +32,11 @@ namespace Pritebex.DCWlan
         /// </summary>
 		public bool enableWPS
 		{
-			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
 				// Any attempt to enable WPS throws, and the getter always reports false.
 				throw new DCException("Not Implemented.");
 			}
-			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
 				return false;
@@ -121,8 +117,7 @@ namespace Pritebex.DCWlan
 		/// <summary>
 		/// Holds nothing of its own to release, so both paths pass straight to DCProfile.Dispose.
 		/// </summary>
-		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)                                      
+		protected override void Dispose(bool disposing)                                      
 		{
 			if(!disposing)
 			{

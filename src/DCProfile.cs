@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using System.ComponentModel;
 using System.Security;
 
@@ -247,7 +246,6 @@ namespace Pritebex.DCWlan
         public bool hostMode
         {
             // Read-only; only a constructor sets bHostProfile, and DCHostProfile sets it to true.
-            [return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
                 return this.bHostProfile;
@@ -279,12 +277,10 @@ namespace Pritebex.DCWlan
         /// </summary>
 		public bool enableBroadcast
 		{
-			[param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 			set
 			{
 				this.bBroadcast = value;
 			}
-			[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 			get
 			{
 				return this.bBroadcast;
@@ -415,12 +411,10 @@ namespace Pritebex.DCWlan
         /// </summary>
 		public bool autoConnect
 		{
-			[param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 			set
 			{
 				this.bAutoConnect = value;
 			}
-			[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 			get
 			{
 				return this.bAutoConnect;
@@ -430,12 +424,10 @@ namespace Pritebex.DCWlan
 		private bool bIsPrefered;
 		public bool IsPrefered
 		{
-			[param: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 			set
 			{
 				this.bIsPrefered = value;
 			}
-			[return: System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)]
 			get
 			{
 				return this.bIsPrefered;
@@ -496,8 +488,7 @@ namespace Pritebex.DCWlan
         /// With disposing false (the finalizer path) only the base is told, because managed members may
         /// already be finalized.
         /// </summary>
-        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)                                      
+		protected override void Dispose(bool disposing)                                      
         {   
             if(!disposing)
 			{

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
-using System.Runtime.InteropServices;
 
 namespace Pritebex.DCWlan
 {
@@ -28,8 +27,7 @@ namespace Pritebex.DCWlan
         /// <summary>
         /// Nothing is held to release, so both the disposing and finalizer paths do nothing.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] 
-        bool disposing)
+        protected virtual void Dispose(bool disposing)
         {
         }
 
