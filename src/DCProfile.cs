@@ -109,7 +109,7 @@ namespace Pritebex.DCWlan
 			// Builds the Windows WLAN profile XML. Open and shared-key profiles get a shared-key
 			// section; WPA, WPA2 and 802.1X profiles get a fixed 802.1X block in its place.
 			object [] args;//this is used to hold the parameter list
-			string autoConnect, conType, conModeStr, broadcastMode;
+			string conType, conModeStr, broadcastMode;
                                    
             // OneX is treated like WPA here, so it also drops the shared-key section and receives
             // the EAP block.
@@ -123,7 +123,7 @@ namespace Pritebex.DCWlan
 			else
 				broadcastMode = System.String.Empty;
 
-			string authentryption = 
+			string authEncryption = 
 				DCProfileFormatter.FormatAuthEncryption(this.authentication, 
 				                                        this.encryption,
 				                                        bIsWPA);
@@ -189,17 +189,17 @@ namespace Pritebex.DCWlan
 				else conType = "IBSS";
 			args[3] = conType;
 
-			if( this.autoConnect ) autoConnect = "auto";
-				else autoConnect = "manual";
-			args[4] = autoConnect;
+			if( this.autoConnect ) conModeStr = "auto";
+				else conModeStr = "manual";
+			args[4] = conModeStr;
 
-			args[5] = authentryption;
+			args[5] = authEncryption;
 			args[6] = sharedkey;
 			args[7] = eap;
             
 			// The slot order {0} to {7} must match the args indexes above. Slots 5 to 7 each sit
 			// on their own line, so empty sections leave blank lines inside the security element.
-			string str = String.Format(
+			return String.Format(
                 "<?xml version=\"1.0\"?>\n"+
                 "<WLANProfile xmlns=\"http://www.microsoft.com/networking/WLAN/profile/v1\">\n"+
                 "\t<name>{0}</name>\n"+
@@ -214,8 +214,6 @@ namespace Pritebex.DCWlan
                 "\t\t<security>\n{5}\n{6}\n{7}\n\t\t</security>\n"+
                 "\t</MSM>\n"+
 				"</WLANProfile>\n", args);
-
-			return str;
         }
 
         #endregion //constructor
