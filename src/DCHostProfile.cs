@@ -66,7 +66,7 @@ namespace Pritebex.DCWlan
 			// Shares keyindex with DCProfile, so this also picks the shared key that Format
 			// writes.
 			get	{ return this.keyindex; }
-			set	{ this.keyindex = (int)value; }
+			set	{ this.keyindex = value; }
 		}
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace Pritebex.DCWlan
 		public UInt32 hostChannel
 		{
 			get	{ return this.channel; }
-			set { this.channel = (uint)value; }
+			set { this.channel = value; }
 		}
 
         /// <summary>

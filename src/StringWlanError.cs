@@ -36,7 +36,7 @@ namespace Pritebex.DCWlan
             this.Dispose(true);
             // Suppressing finalization keeps the object off the finalizer queue once Dispose has
             // run.
-            GC.SuppressFinalize((object)this);
+            GC.SuppressFinalize(this);
         }
 
         #endregion //dispose
