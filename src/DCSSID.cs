@@ -51,10 +51,8 @@ namespace Pritebex.DCWlan
 
             do
             {
-                char c = (char)(*(ucSSID + i));
-
                 // Builds the string by repeated concatenation, one new string per byte.
-                ssidStr = ssidStr + c;
+                ssidStr = ssidStr + (char)(*(ucSSID + i));
                 
                 i++;
             } while(i < len);

@@ -26,10 +26,9 @@ namespace Pritebex.DCWlan
 		/// </summary>
 		public DCSignal( UInt32 s )
 		{
-			uint si = s / 20;
-			this.strength = (DCSignalStrength)si;
+			this.strength = (DCSignalStrength)(s / 20);
 			// Any bucket above 4 would fall outside the enum, so it is clamped to the top value.
-			if( (int)si > 4 )
+			if( this.strength > DCSignalStrength.DC_Signal_Excellant )
 				this.strength = DCSignalStrength.DC_Signal_Excellant;
 			this.signalDB = (int)(s >> 1) - 100; 
 		}
